@@ -171,7 +171,7 @@ namespace CalmeVik.GBMMS.Windows.Member
         //退出
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void btnFind_Click(object sender, EventArgs e)
@@ -271,7 +271,7 @@ namespace CalmeVik.GBMMS.Windows.Member
                         if (this.memberCardFCD.Update(txtIdentityCard.Text, true, '0', DateTime.Now, UserLogin.UserName) > 0)
                         {
                             MessageBox.Show(string.Format(ENABLE, this.txtIdentityCard.Text));
-                            this.Dispose();
+                            this.Close();
                         }
                         else
                         {
@@ -286,7 +286,7 @@ namespace CalmeVik.GBMMS.Windows.Member
                         {
                             MessageBox.Show(string.Format(LOGOUT, this.txtIdentityCard.Text, txtCash.Text), "提示",  MessageBoxButtons.OK, MessageBoxIcon.Information);
                             this.memberCardFCD.Update(this.txtIdentityCard.Text, 0f);
-                            this.Dispose();
+                            this.Close();
                         }
                         else
                         {
@@ -297,7 +297,7 @@ namespace CalmeVik.GBMMS.Windows.Member
                         if (this.memberCardFCD.Update(txtIdentityCard.Text, false, '1', DateTime.Now, UserLogin.UserName) > 0)
                         {
                             MessageBox.Show(string.Format(LOST, this.txtIdentityCard.Text), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            this.Dispose();
+                            this.Close();
                         }
                         else
                         {
