@@ -87,7 +87,7 @@ namespace CalmeVik.GBMMS.Windows.Member
             this.Controls.Add(this.lblSum);
             this.MinimizeBox = false;
             this.Name = "RetailList";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)(this.dgvRetail)).EndInit();
             this.ResumeLayout(false);
         }

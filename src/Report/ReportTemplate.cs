@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using CalmeVik.GBMMS.Facade;
 
@@ -59,6 +60,19 @@ namespace CalmeVik.GBMMS.Windows.Report
                 using (PrintPreviewDialog preview = new PrintPreviewDialog())
                 {
                     preview.Document = document;
+                    preview.Bounds = Screen.PrimaryScreen.WorkingArea;
+                    //Mono的打印预览的打印按钮（Tag为0）不打印，预览后也不恢复打印控制器，这里补上
+                    foreach (ToolBar toolBar in preview.Controls.OfType<ToolBar>())
+                    {
+                        toolBar.ButtonClick += delegate (object sender, ToolBarButtonClickEventArgs e)
+                        {
+                            if (0.Equals(e.Button.Tag))
+                            {
+                                document.PrintController = new StandardPrintController();
+                                document.Print();
+                            }
+                        };
+                    }
                     preview.ShowDialog();
                 }
             }
