@@ -91,7 +91,8 @@ namespace CalmeVik.GBMMS.Windows.Member
                     dtpBirthday.Value = DateTime.Parse(memberCard.Rows[0]["Birthday"].ToString()).ToString("yyyy-MM-dd");
                 }
                 //性别
-                rdoWoman.Checked     = true;
+                rdoWoman.Checked     = memberCard.Rows[0]["Sex"].ToString() == "女";
+                rdoMan.Checked       = !rdoWoman.Checked;
                 //地址
                 txtAddress.Text      = memberCard.Rows[0]["Address"].ToString();
                 txtID.Text           = memberCard.Rows[0]["ID"].ToString();
