@@ -107,15 +107,5 @@ namespace CalmeVik.GBMMS.Windows.Member
             if (e.KeyCode == Keys.Return)
                 btnFind_Click(null, null);
         }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Escape)
-            {
-                this.Close();
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
     }
 }

@@ -198,6 +198,7 @@ namespace CalmeVik.GBMMS.Windows.Member
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(420, 230);
             this.Controls.Add(this.lblFindIdentityCard);
             this.Controls.Add(this.txtFindIdentityCard);

@@ -25,6 +25,7 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
                 Field<RadioButton>(log, "rdoPhone").Checked = true;
                 Field<TextBox>(log, "txtPhone").Text = "1391001";
                 Call(log, "btnFind_Click", null, EventArgs.Empty);
+                Assert.True(Field<RadioButton>(log, "rdoMan").Checked);
                 Run(log);
             }
             card = Fcd.GetMemberCardByIdentity(IDENTITY).Rows[0];

@@ -11,23 +11,30 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
     public class MemberCardLoginTests : FormTest
     {
         [Fact]
-        public void ApplyingSavesTheMemberWithTheBirthdayOfAFifteenDigitCardAndTheOpeningBalance()
+        public void ApplyingFromTheToolbarSavesTheMemberWithTheBirthdayOfAFifteenDigitCardAndTheOpeningBalance()
         {
-            using (Dialogs dialogs = new Dialogs(Dialogs.Press(DialogResult.OK)))
-            using (MemberCardLogin login = new MemberCardLogin())
+            string birthday = null;
+            using (MemberCardFrm frm = ShowMemberWindow())
             {
-                login.Show();
-                Field<TextBox>(login, "txtIdentityCard").Text = "110101850307123";
-                Call(login, "txtIdentityCard_Validating", null, new CancelEventArgs());
-                Assert.Equal("1985-03-07", Field<DateEdit>(login, "dtpBirthday").Value);
-                Field<TextBox>(login, "txtName").Text = "王五";
-                Field<TextBox>(login, "txtID").Text = "2001";
-                Field<TextBox>(login, "txtCash").Text = "100";
-                Call(login, "btnSave_Click", null, EventArgs.Empty);
-                Assert.Equal("申请会员成功！", dialogs.Texts[0]);
+                using (Dialogs dialogs = new Dialogs(login =>
+                {
+                    Field<TextBox>(login, "txtIdentityCard").Text = "110101850307123";
+                    Call(login, "txtIdentityCard_Validating", null, new CancelEventArgs());
+                    birthday = Field<DateEdit>(login, "dtpBirthday").Value;
+                    Field<TextBox>(login, "txtName").Text = "王五";
+                    Field<TextBox>(login, "txtID").Text = "2001";
+                    Field<TextBox>(login, "txtCash").Text = "100";
+                    Field<Button>(login, "btnSave").PerformClick();
+                }, Dialogs.Press(DialogResult.OK)))
+                {
+                    Call(frm, "btnLogin_Click", null, EventArgs.Empty);
+                    Assert.Equal("申请会员成功！", dialogs.Texts[1]);
+                }
+                Assert.True(frm.Enabled);
+                Assert.Equal("王五", Field<DataGridView>(frm, "dgveMemberCard").Rows[0].Cells["Name"].Value);
             }
+            Assert.Equal("1985-03-07", birthday);
             DataRow member = Fcd.GetMemberCardByID("2001").Rows[0];
-            Assert.Equal("王五", member["Name"]);
             Assert.Equal("正常", member["CardState"]);
             Assert.Equal(true, member["IsEffective"]);
             Assert.Equal(100f, member["Cash"]);

@@ -7,10 +7,25 @@ namespace CalmeVik.GBMMS.Ctrl
     /// </summary>
     public class TextBoxComm : TextBox
     {
+        /// <summary>
+        /// 按上键时获得焦点的控件
+        /// </summary>
         public Control FoucUpContrl { get; set; }
+        /// <summary>
+        /// 按下键时获得焦点的控件
+        /// </summary>
         public Control FoucDownContrl { get; set; }
+        /// <summary>
+        /// 光标在开头时按左键时获得焦点的控件
+        /// </summary>
         public Control FoucLeftContrl { get; set; }
+        /// <summary>
+        /// 光标在末尾时按右键时获得焦点的控件
+        /// </summary>
         public Control FoucRightContrl { get; set; }
+        /// <summary>
+        /// 按回车键时获得焦点的控件
+        /// </summary>
         public Control FoucEnterContrl { get; set; }
 
         protected override void OnKeyDown(KeyEventArgs e)

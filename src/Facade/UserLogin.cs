@@ -5,8 +5,17 @@ namespace CalmeVik.GBMMS.Facade
     /// </summary>
     public static class UserLogin
     {
+        /// <summary>
+        /// 用户编号
+        /// </summary>
         public static int UserID { get; set; } = -1;
+        /// <summary>
+        /// 用户名
+        /// </summary>
         public static string UserName { get; set; }
+        /// <summary>
+        /// 角色编号，0为管理员
+        /// </summary>
         public static int RoleID { get; set; }
     }
 }

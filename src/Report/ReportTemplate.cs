@@ -84,7 +84,13 @@ namespace CalmeVik.GBMMS.Windows.Report
     /// </summary>
     internal class ReportDocument : PrintDocument
     {
+        /// <summary>
+        /// 标题
+        /// </summary>
         public string Title;
+        /// <summary>
+        /// 报表的行
+        /// </summary>
         public List<string> Lines = new List<string>();
         /// <summary>
         /// 已打印的行数
