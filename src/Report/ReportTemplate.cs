@@ -40,6 +40,7 @@ namespace CalmeVik.GBMMS.Windows.Report
         public static void MemberConsumptionReport(GBMMS_PaperSize paperSize, DateTime start, DateTime end, string name, string identityCard, string id)
         {
             DataTable dt = new MemberCardFCD().GetMemberConsumption(id, identityCard, start, end);
+            //默认大小即打印机的默认纸张，不用另设
             using (ReportDocument document = new ReportDocument())
             {
                 document.DocumentName = document.Title = "会员消费明细";
