@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using CalmeVik.GBMMS.Facade;
@@ -89,31 +90,46 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
         }
 
         [Fact]
-        public void DeleteKeyRemovesTheMemberWithItsRecordsOnlyAfterYes()
+        public void DeleteKeyRemovesTheChosenMemberWithItsRecordsOnlyAfterYesAndWithTheRight()
         {
             AddMember("110101198001020011", "1001", "张三", 100, 10);
             AddMember("110101198001020022", "1002", "李四", 20, 0);
-            Fcd.InsertMemberFillCash(new MemberFillCash { CardID = "1001", IdentityCard = "110101198001020011", Cash = 100, Surplus = 100, Date = DateTime.Now, Worker = "C1" });
-            AddConsumption("1001", "110101198001020011", "R1", 50, 5, DateTime.Now);
-            using (MemberCardFrm frm = ShowMemberWindow())
+            AddMember("110101198001020033", "1003", "王五", 30, 0);
+            Fcd.InsertMemberFillCash(new MemberFillCash { CardID = "1002", IdentityCard = "110101198001020022", Cash = 20, Surplus = 20, Date = DateTime.Now, Worker = "C1" });
+            AddConsumption("1002", "110101198001020022", "R1", 50, 5, DateTime.Now);
+            using (MemberCardFrm frm = ShowMemberWindow(1))
             {
                 DataGridView grid = Field<DataGridView>(frm, "dgveMemberCard");
                 using (Dialogs dialogs = new Dialogs(Dialogs.Press(DialogResult.No)))
                 {
-                    Call(frm, "dgveMemberCard_KeyDown", grid, new KeyEventArgs(Keys.Delete));
-                    Assert.Equal("确定删除［张三］吗？", dialogs.Texts.Single());
+                    PressKey(grid, Keys.Delete);
+                    Assert.Equal("确定删除［李四］吗？", dialogs.Texts.Single());
                 }
-                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new[] { "张三", "李四", "王五" }, Names(grid));
+                Assert.True(Fcd.IsMemberCardExistIdentity("110101198001020022"));
                 using (new Dialogs(Dialogs.Press(DialogResult.Yes)))
                 {
-                    Call(frm, "dgveMemberCard_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+                    PressKey(grid, Keys.Delete);
                 }
-                Assert.Equal("李四", grid.Rows.Cast<DataGridViewRow>().Single().Cells["Name"].Value);
+                Assert.Equal(new[] { "张三", "王五" }, Names(grid));
             }
-            Assert.False(Fcd.IsMemberCardExistIdentity("110101198001020011"));
-            Assert.Equal(0, Fcd.GetMemberFillCashByIdentity("110101198001020011").Rows.Count);
-            Assert.Equal(0, Fcd.GetMemberConsumption("1001", "110101198001020011", DateTime.Today, DateTime.Today).Rows.Count);
-            Assert.True(Fcd.IsMemberCardExistIdentity("110101198001020022"));
+            Assert.False(Fcd.IsMemberCardExistIdentity("110101198001020022"));
+            Assert.Equal(0, Fcd.GetMemberFillCashByIdentity("110101198001020022").Rows.Count);
+            Assert.Equal(0, Fcd.GetMemberConsumption("1002", "110101198001020022", DateTime.Today, DateTime.Today).Rows.Count);
+            Assert.Equal(2, Fcd.GetMemberCard().Rows.Count);
+
+            UserLogin.RoleID = 5;
+            DBHelper.Execute("INSERT INTO RolePermission (RoleID, Code) VALUES (5, ?)", PermissionConst.Member_Edit);
+            using (MemberCardFrm frm = ShowMemberWindow(1))
+            {
+                DataGridView grid = Field<DataGridView>(frm, "dgveMemberCard");
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    PressKey(grid, Keys.Delete);
+                    Assert.Empty(dialogs.Texts);
+                }
+                Assert.Equal(new[] { "张三", "王五" }, Names(grid));
+            }
         }
 
         [Fact]
@@ -226,6 +242,19 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
         {
             DBHelper.Execute("INSERT INTO MemberConsumption (CardID, IdentityCard, Fraction, ConsumptionID, Consumption, PayDate) VALUES (?, ?, ?, ?, ?, ?)",
                 cardID, identityCard, fraction, consumptionID, consumption, payDate);
+        }
+
+        /// <summary>
+        /// Sends a key the way a key press reaches the control: through its own OnKeyDown.
+        /// </summary>
+        private static void PressKey(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
+        private static string[] Names(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Name"].Value).ToArray();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
