@@ -17,6 +17,8 @@ namespace CalmeVik.GBMMS.Windows.Member
             {
                 components.Dispose();
             }
+            //不再接收报表进度
+            CalmeVik.GBMMS.Windows.Report.ReportTemplate.Completed -= new CalmeVik.GBMMS.Windows.Report.ReportTemplate.CompleteHandler(Completing);
             base.Dispose(disposing);
         }
 

@@ -63,7 +63,10 @@ namespace CalmeVik.GBMMS.Windows.Member
 
                 //如果点击取消登陆，退出程序
                 if (login.ShowDialog() != DialogResult.OK)
+                {
                     Application.Exit();
+                    return;
+                }
             }
             // Init must run before CheckRolePermission, because CheckRolePermission indexes the
             // "Edit" and "Delete" columns that InitMemberCard creates. In the other order the
@@ -140,8 +143,11 @@ namespace CalmeVik.GBMMS.Windows.Member
             if (dgveMemberCard.SelectedRows.Count > 0)
             {
                 DataGridViewRow aRow = dgveMemberCard.SelectedRows[0];
+                // Edit and Delete follow the rights whenever a row is selected.
+                mnuItemEdit.Enabled = memberPermission.Edit;
+                mnuItemDelete.Enabled = memberPermission.Delete;
                 // The card state is matched as literal text. A state other than the three cases
-                // leaves the selection-dependent menu items as they were after the last call.
+                // leaves the state-dependent menu items as they were after the last call.
                 switch (aRow.Cells["CardState"].Value.ToString())
                 { 
                     // A normal card allows every action the role grants, except enable, because

@@ -249,7 +249,7 @@ namespace CalmeVik.GBMMS.Windows.Member
             this.txtMobilephone.FoucDownContrl = this.txtAddress;
             this.txtMobilephone.FoucEnterContrl = this.txtAddress;
             this.txtMobilephone.FoucLeftContrl = this.txtTelephone;
-            this.txtMobilephone.FoucRightContrl = this.lblAddress;
+            this.txtMobilephone.FoucRightContrl = this.txtAddress;
             this.txtMobilephone.FoucUpContrl = this.dtpBirthday;
             this.txtMobilephone.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.txtMobilephone.Location = new System.Drawing.Point(308, 77);

@@ -17,6 +17,15 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
         public void LoginRefusesAWrongPasswordThenLogsTheUserIn()
         {
             UserLogin.UserID = -1;
+            AddMember("110101198001020011", "1001", "张三", 100, 10);
+            using (new Dialogs())
+            using (MemberCardFrm cancelled = new MemberCardFrm())
+            {
+                Assert.Equal(0, Field<DataGridView>(cancelled, "dgveMemberCard").Rows.Count);
+            }
+            Assert.Equal(-1, UserLogin.UserID);
+            // Application.Exit leaves a quit message that would end the next modal dialog at once.
+            Application.DoEvents();
             bool stayedOpen = false;
             using (Dialogs dialogs = new Dialogs(
                 login =>
@@ -74,19 +83,23 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
         public void EditingFromTheMenuSavesTheMemberAndUpdatesTheRow()
         {
             AddMember("110101198001020011", "1001", "张三", 100, 10);
+            Fcd.InsertMemberFillCash(new MemberFillCash { CardID = "1001", IdentityCard = "110101198001020011", Cash = 100, Surplus = 100, Date = DateTime.Now, Worker = "C1" });
             using (MemberCardFrm frm = ShowMemberWindow())
             {
                 using (new Dialogs(edit =>
                 {
                     Field<TextBox>(edit, "txtName").Text = "张三丰";
+                    Field<TextBox>(edit, "txtIdentityCard").Text = "110101198001020099";
                     Field<Button>(edit, "btnSave").PerformClick();
                 }))
                 {
                     Call(frm, "mnuItemEdit_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal("张三丰", Field<DataGridView>(frm, "dgveMemberCard").Rows[0].Cells["Name"].Value);
+                Assert.Equal("110101198001020099", Field<DataGridView>(frm, "dgveMemberCard").Rows[0].Cells["IdentityCard"].Value);
             }
-            Assert.Equal("张三丰", Fcd.GetMemberCardByIdentity("110101198001020011").Rows[0]["Name"]);
+            Assert.Equal("张三丰", Fcd.GetMemberCard().Rows.Cast<DataRow>().Single()["Name"]);
+            Assert.Equal(1, Fcd.GetMemberFillCashByIdentity("110101198001020099").Rows.Count);
         }
 
         [Fact]
@@ -227,8 +240,14 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
                 Assert.True(grid.Columns["Edit"].Visible);
                 Assert.False(grid.Columns["Delete"].Visible);
 
+                grid.ClearSelection();
+                Call(frm, "CheckMnuPermission");
+                Assert.False(Field<ToolStripMenuItem>(frm, "mnuItemEdit").Enabled);
+                grid.Rows[0].Selected = true;
                 Call(frm, "CheckMnuPermission");
                 Assert.True(Field<ToolStripMenuItem>(frm, "mnuItemFill").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(frm, "mnuItemEdit").Enabled);
+                Assert.False(Field<ToolStripMenuItem>(frm, "mnuItemDelete").Enabled);
                 Assert.False(Field<ToolStripMenuItem>(frm, "mnuExcel").Enabled);
 
                 grid.CurrentCell = grid.Rows[1].Cells["Name"];

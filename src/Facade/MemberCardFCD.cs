@@ -81,13 +81,16 @@ namespace CalmeVik.GBMMS.Facade
                 memberCard.IsEffective, memberCard.Fraction, memberCard.Cash, memberCard.Discount, memberCard.LoginDate, memberCard.StateChangeDate, memberCard.Remarks, memberCard.Worker, memberCard.CardState);
         }
         /// <summary>
-        /// 按身份证号修改会员资料（卡状态和状态修改时间不变）
+        /// 按原身份证号修改会员资料（卡状态和状态修改时间不变），充值和消费记录随新身份证号
         /// </summary>
-        public int Update(MemberCard memberCard)
+        public int Update(MemberCard memberCard, string identityCard)
         {
-            return DBHelper.Execute("UPDATE MemberCard SET ID = ?, Name = ?, Sex = ?, Birthday = ?, Telephone = ?, Mobilephone = ?, Address = ?, IsEffective = ?, Fraction = ?, Cash = ?, Discount = ?, LoginDate = ?, Remarks = ?, Worker = ? WHERE IdentityCard = ?",
-                memberCard.Id, memberCard.Name, memberCard.Sex, memberCard.Birthday, memberCard.Telephone, memberCard.Mobilephone, memberCard.Address, memberCard.IsEffective,
-                memberCard.Fraction, memberCard.Cash, memberCard.Discount, memberCard.LoginDate, memberCard.Remarks, memberCard.Worker, memberCard.IdentityCard);
+            int count = DBHelper.Execute("UPDATE MemberCard SET ID = ?, IdentityCard = ?, Name = ?, Sex = ?, Birthday = ?, Telephone = ?, Mobilephone = ?, Address = ?, IsEffective = ?, Fraction = ?, Cash = ?, Discount = ?, LoginDate = ?, Remarks = ?, Worker = ? WHERE IdentityCard = ?",
+                memberCard.Id, memberCard.IdentityCard, memberCard.Name, memberCard.Sex, memberCard.Birthday, memberCard.Telephone, memberCard.Mobilephone, memberCard.Address, memberCard.IsEffective,
+                memberCard.Fraction, memberCard.Cash, memberCard.Discount, memberCard.LoginDate, memberCard.Remarks, memberCard.Worker, identityCard);
+            DBHelper.Execute("UPDATE MemberFillCash SET IdentityCard = ? WHERE IdentityCard = ?", memberCard.IdentityCard, identityCard);
+            DBHelper.Execute("UPDATE MemberConsumption SET IdentityCard = ? WHERE IdentityCard = ?", memberCard.IdentityCard, identityCard);
+            return count;
         }
         /// <summary>
         /// 修改卡状态：启用、挂失、注销
