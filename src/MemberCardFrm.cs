@@ -13,10 +13,10 @@ namespace CalmeVik.GBMMS.Windows.Member
     {
         #region Completed 编制完成委托
         /// <summary>
-        /// 导出到Ecele表示委托
+        /// 导出到Excel表示委托
         /// </summary>
-        /// <param name="present"></param>
-        public delegate void CompleteHandler(int present);
+        /// <param name="percent"></param>
+        public delegate void CompleteHandler(int percent);
         /// <summary>
         /// 导出到Excel
         /// </summary>
@@ -79,13 +79,13 @@ namespace CalmeVik.GBMMS.Windows.Member
         /// <summary>
         /// 处理导出到Excel完成的事件
         /// </summary>
-        /// <param name="peresent"></param>
-        private void Completing(int peresent)
+        /// <param name="percent"></param>
+        private void Completing(int percent)
         {
             // Completed may have no subscribers, and the null check keeps an unhandled export from
             // throwing.
             if (this.Completed != null)
-                Completed(peresent);
+                Completed(percent);
         }
         /// <summary>
         /// 获取角色权限
@@ -626,14 +626,14 @@ namespace CalmeVik.GBMMS.Windows.Member
             int times = this.dgvMemberConsumption.RowCount;
             lblConsumptionTimes.Text = string.Format("消费次数：{0}次", times);
             float sumFraction = 0;
-            float sunConst = 0;
+            float sumConsumption = 0;
             for (int rowIndex = 0; rowIndex < times; rowIndex++)
             {
                 sumFraction += Convert.ToSingle(dgvMemberConsumption.Rows[rowIndex].Cells["Fraction"].Value);
-                sunConst += Convert.ToSingle(dgvMemberConsumption.Rows[rowIndex].Cells["Consumption"].Value);
+                sumConsumption += Convert.ToSingle(dgvMemberConsumption.Rows[rowIndex].Cells["Consumption"].Value);
             }
             lblFraction.Text = string.Format("总积分：{0}分", sumFraction);
-            lblConsumption.Text = string.Format("消费总额：{0}元", sunConst);
+            lblConsumption.Text = string.Format("消费总额：{0}元", sumConsumption);
         }
         #endregion
         #region 其他方法

@@ -102,7 +102,7 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
             using (MemberCardFrm frm = ShowMemberWindow())
             {
                 int progress = 0;
-                frm.Completed += present => progress = present;
+                frm.Completed += percent => progress = percent;
                 Field<TabControl>(frm, "tabMember").SelectedIndex = 2;
                 using (Dialogs dialogs = new Dialogs(preview =>
                 {

@@ -202,7 +202,7 @@ namespace CalmeVik.GBMMS.Windows.Member.Tests
             using (MemberCardFrm frm = ShowMemberWindow())
             {
                 int progress = 0;
-                frm.Completed += present => progress = present;
+                frm.Completed += percent => progress = percent;
                 using (Dialogs dialogs = new Dialogs(save =>
                 {
                     Control[] controls = All(save).ToArray();

@@ -15,9 +15,9 @@ namespace CalmeVik.CSharp.Ctrl
     public class DataGridExtend : DataGridView
     {
         /// <summary>
-        /// 导出进度委托，present为完成的百分比
+        /// 导出进度委托，percent为完成的百分比
         /// </summary>
-        public delegate void ToExcelHandler(int present);
+        public delegate void ToExcelHandler(int percent);
         /// <summary>
         /// 导出进度，完成时为100
         /// </summary>
@@ -81,10 +81,10 @@ namespace CalmeVik.CSharp.Ctrl
             }
         }
 
-        private void Completing(int present)
+        private void Completing(int percent)
         {
             if (ExcelCompelete != null)
-                ExcelCompelete(present);
+                ExcelCompelete(percent);
         }
         /// <summary>
         /// 含逗号、引号或换行的值加引号

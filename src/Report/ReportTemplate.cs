@@ -28,7 +28,7 @@ namespace CalmeVik.GBMMS.Windows.Report
         /// <summary>
         /// 报表编制进度委托
         /// </summary>
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         /// <summary>
         /// 报表编制完成时为100
         /// </summary>
