@@ -112,25 +112,25 @@ namespace CalmeVik.GBMMS.Windows.Member
                 // PermissionConst value's text. Flags are only ever set to true here, unmatched
                 // codes are ignored, and a duplicate code has no further effect.
                 permissionCode = dr["Code"].ToString();
-                if (PermissionConst.Member_Delete.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Delete.Equals(permissionCode))
                     memberPermission.Delete = true;
-                if (PermissionConst.Member_Edit.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Edit.Equals(permissionCode))
                     memberPermission.Edit = true;
-                if (PermissionConst.Member_Effective.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Effective.Equals(permissionCode))
                     memberPermission.Effective = true;
-                if (PermissionConst.Member_Fill.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Fill.Equals(permissionCode))
                     memberPermission.Fill = true;
-                if (PermissionConst.Member_Login.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Login.Equals(permissionCode))
                     memberPermission.Login = true;
-                if (PermissionConst.Member_Logout.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Logout.Equals(permissionCode))
                     memberPermission.Logout = true;
-                if (PermissionConst.Member_Lost.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_Lost.Equals(permissionCode))
                     memberPermission.Lost = true;
-                if (PermissionConst.Member_ReturnMoney.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_ReturnMoney.Equals(permissionCode))
                     memberPermission.ReturnMoney = true;
-                if (PermissionConst.Member_View.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_View.Equals(permissionCode))
                     memberPermission.View = true;
-                if (PermissionConst.Member_ToExcel.ToString().Equals(permissionCode))
+                if (PermissionConst.Member_ToExcel.Equals(permissionCode))
                     memberPermission.ToExcel = true;
             }
         }
@@ -440,7 +440,7 @@ namespace CalmeVik.GBMMS.Windows.Member
             DataGridViewImageColumn editColumn = new DataGridViewImageColumn();
             editColumn.HeaderText = "修改";
             editColumn.Name = "Edit";
-            editColumn.Image = CalmeVik.GBMMS.Windows.Member.Properties.Resources.FORMATED;
+            editColumn.Image = Properties.Resources.FORMATED;
             editColumn.ImageLayout = DataGridViewImageCellLayout.Zoom;
             this.dgveMemberCard.Columns.Add(editColumn);
 
@@ -448,7 +448,7 @@ namespace CalmeVik.GBMMS.Windows.Member
             deleteColumn.HeaderText = "删除";
             deleteColumn.Name = "Delete";
             deleteColumn.ImageLayout = DataGridViewImageCellLayout.Zoom;
-            deleteColumn.Image = CalmeVik.GBMMS.Windows.Member.Properties.Resources.Delete1;
+            deleteColumn.Image = Properties.Resources.Delete1;
             this.dgveMemberCard.Columns.Add(deleteColumn);
 
         }
@@ -952,7 +952,7 @@ namespace CalmeVik.GBMMS.Windows.Member
         {
             try
             {
-                if (e.RowIndex >-1 && e.RowIndex >= 0 & memberPermission.Edit)
+                if (e.RowIndex >= 0 && memberPermission.Edit)
                 {
                     //获取选中行身份证号
                     string identityCard = dgveMemberCard.Rows[e.RowIndex].Cells["IdentityCard"].Value.ToString();
